@@ -1,0 +1,8 @@
+namespace Custom.FiscalFirmwareTool.Model
+{
+    internal enum CertificateInstallationType
+    {
+        RestoreFarmCert,
+        InstallCustomerCert
+    }
+}

@@ -1,0 +1,8 @@
+namespace Custom.FiscalFirmwareTool
+{
+    public enum PEMFileTypeEnum
+    {
+        CERTIFICATE,
+        RSA_PRIVATE_KEY
+    }
+}
