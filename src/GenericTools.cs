@@ -517,7 +517,7 @@ namespace Custom.FiscalFirmwareTool
 
             foreach (string country in countryCollection)
             {
-				string dir = string.Format(".\\CERT\\{0}", country);
+				string dir = Path.Combine(".", "CERT", country);
 
                 // Process the list of files found in the directory.
                 foreach (string filename in Directory.GetFiles(dir))

@@ -382,7 +382,12 @@ namespace Custom.FiscalFirmwareTool.View
                             {
                                 byte[] buffer = new byte[2048];
                                 int butesRead = 0;
-                                
+
+                                if (fileEntries[i].DeleteDestinationFolder)
+                                {
+                                    PrinterSelected.WDPDevice.Delete(fileEntries[i].DestinationFolder);
+                                }
+
                                 for (int j = 0; j < fileEntries[i].File.Length; j++)
                                 {
                                     System.Threading.Thread.Sleep(500);
@@ -391,18 +396,13 @@ namespace Custom.FiscalFirmwareTool.View
                                     if (percentage > 100)
                                         percentage = 100;
 
-                                    fileOriginal = fileEntries[i].File[j].Substring(fileEntries[i].File[j].LastIndexOf("\\") + 1);
+                                    fileOriginal = Path.GetFileName(fileEntries[i].File[j]);
 
                                     using (Stream sourceStream = File.OpenRead(fileEntries[i].File[j]))
                                     {
                                         try
                                         {
                                             string destFilePath = fileEntries[i].DestinationFolder + fileOriginal;
-
-                                            if (fileEntries[i].DeleteDestinationFolder)
-                                            {
-                                                PrinterSelected.WDPDevice.Delete(fileEntries[i].DestinationFolder);
-                                            }
 
                                             using (Stream destinationStream = PrinterSelected.WDPDevice.OpenWrite(destFilePath, sourceStream.Length, true))
                                             {
