@@ -1,6 +1,7 @@
 // Stand-in for the maker's Custom.WPortableDevices, a wrapper of Windows Portable Devices (a device: not rebuilt).
 // The devices are folders on this machine: each subfolder of the folder named by the WPDDevicesFolder
-// setting of the program's App.config is one connected device, named as the folder; device paths use '\'.
+// setting of the program's App.config is one connected device, named as the folder up to a '#' (so that
+// "BIG 3 CZ" and "BIG 3 CZ#2" are two printers of one type, as two device instances are); device paths use '\'.
 using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
@@ -38,7 +39,7 @@ namespace Custom.WPortableDevices
 
             public string Name
             {
-                get { return Path.GetFileName(this.folder); }
+                get { return Path.GetFileName(this.folder).Split('#')[0]; }
             }
 
             public void Delete(string path)
