@@ -20,7 +20,7 @@ namespace Custom.FiscalFirmwareTool.Tests
                 string certFolder = Path.Combine(driver.Folder, "devices", "BIG 3 CZ", "FLASH DRIVE", "Certfolder");
                 driver.Write(Path.Combine(certFolder, "old.pem"), "old");
 
-                CertificateForm form = SearchPrinter(driver, "buttonRestoreFarmCertificate", "buttonNext1");
+                CertificateForm form = SearchPrinter(driver);
                 Assert.Equal("BIG 3 CZ" + FormDriver.Text("FoundMessage"), FormDriver.Get<TextBox>(form, "textBoxFind").Text);
                 driver.Click(form, "buttonNext3");
                 driver.Click(form, "buttonCopyFiles");
@@ -37,7 +37,7 @@ namespace Custom.FiscalFirmwareTool.Tests
         {
             using (FormDriver driver = new FormDriver())
             {
-                CertificateForm form = SearchPrinter(driver, "buttonRestoreFarmCertificate", "buttonNext1");
+                CertificateForm form = SearchPrinter(driver);
                 driver.Click(form, "buttonNext3");
                 Assert.Equal(new[] { FormDriver.Text("PrinterNull") }, driver.Messages);
 
@@ -63,7 +63,7 @@ namespace Custom.FiscalFirmwareTool.Tests
                 driver.Write(Path.Combine("CERT", "SK", "farmA.pem"), "certificate A");
                 driver.Write(Path.Combine("devices", "BIG 3 CZ", "FLASH DRIVE"), "a file where the printer's folder should be");
 
-                CertificateForm form = SearchPrinter(driver, "buttonRestoreFarmCertificate", "buttonNext1");
+                CertificateForm form = SearchPrinter(driver);
                 driver.Click(form, "buttonNext3");
                 driver.Click(form, "buttonCopyFiles");
                 driver.WaitFor(() => driver.Dialogs.Count == 1);
@@ -76,16 +76,14 @@ namespace Custom.FiscalFirmwareTool.Tests
             }
         }
 
-        /// <summary>Opens the wizard, takes the job's button, BIG 3 CZ and Next, and waits for the printer search.</summary>
-        internal static CertificateForm SearchPrinter(FormDriver driver, string jobButton, string nextButton)
+        /// <summary>Opens the wizard: Copy EET Certificates on ECR, BIG 3 CZ, Next, and waits for the printer search.</summary>
+        private static CertificateForm SearchPrinter(FormDriver driver)
         {
             CertificateForm form = new CertificateForm();
             form.Show();
-            driver.Click(form, jobButton);
+            driver.Click(form, "buttonRestoreFarmCertificate");
             Assert.Equal("BIG 3 CZ", FormDriver.Get<ComboBox>(form, "comboBoxPrinterType").Text);
-            if (nextButton != "buttonNext1")
-                driver.Click(form, "buttonNext1");
-            driver.Click(form, nextButton);
+            driver.Click(form, "buttonNext1");
             driver.WaitFor(() => FormDriver.Get<Button>(form, "buttonFind").Enabled);
             return form;
         }
