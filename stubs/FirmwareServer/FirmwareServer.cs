@@ -45,11 +45,12 @@ namespace FirmwareServer
         public static void Main(string[] args)
         {
             string address = args.Length > 1 ? args[1] : "http://localhost:8733/TransactionLogService";
-            using (ServiceHost host = new ServiceHost(new FirmwareService(Path.GetFullPath(args[0])), new Uri(address)))
+            string folder = Path.GetFullPath(args[0]);
+            using (ServiceHost host = new ServiceHost(new FirmwareService(folder), new Uri(address)))
             {
                 host.AddServiceEndpoint(typeof(ITransactionLogService), new BasicHttpBinding { MaxReceivedMessageSize = 67108864, MaxBufferSize = 67108864 }, "");
                 host.Open();
-                Console.WriteLine("Firmware server on {0}, serving {1}", address, Path.GetFullPath(args[0]));
+                Console.WriteLine("Firmware server on {0}, serving {1}", address, folder);
                 System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
             }
         }
