@@ -36,20 +36,21 @@ namespace Custom.FiscalFirmwareTool
 			IPEndPoint endPint = new IPEndPoint(localAddress, 0);
 
 			Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
-			socket.Bind(endPint);
 
-			socket.DontFragment = true;
-			socket.EnableBroadcast = true;
-			socket.MulticastLoopback = false;
-			socket.ReceiveTimeout = 250;
-			socket.SendTimeout = 1000;
-			socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
-
-			var iep = new IPEndPoint(IPAddress.Broadcast, 15021);
-			EndPoint senderRemote = new IPEndPoint(IPAddress.Broadcast, 0);
-            
 			try
 			{
+				socket.Bind(endPint);
+
+				socket.DontFragment = true;
+				socket.EnableBroadcast = true;
+				socket.MulticastLoopback = false;
+				socket.ReceiveTimeout = 250;
+				socket.SendTimeout = 1000;
+				socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+
+				var iep = new IPEndPoint(IPAddress.Broadcast, 15021);
+				EndPoint senderRemote = new IPEndPoint(IPAddress.Broadcast, 0);
+
 				int timeout = 3000;
 				string sendStr = "<CE><FETHQ><SRNUM>";
 				sendBuffer = Encoding.ASCII.GetBytes(sendStr);
@@ -131,7 +132,7 @@ namespace Custom.FiscalFirmwareTool
 							{
 								string fiscalSerial = response.Substring(fiscalSerialStart, FiscalSerialLenght);
 
-								foreach (Printer printer in prnCollection.Where((printer) => printer.ipAddress == prnCollection[i].ipAddress))
+								foreach (Printer printer in prnCollection.Where((printer) => printer.ipAddress.Equals(senderRemote)))
 								{
 									printer.FiscalID = fiscalSerial;
 								}
@@ -531,7 +532,7 @@ namespace Custom.FiscalFirmwareTool
                 // Recurse into subdirectories of this directory.
                 foreach (string subdirectory in Directory.GetDirectories(dir))
                 {
-                    fileEntries.AddRange(ProcessUpdateType1(subdirectory));
+                    fileEntries.AddRange(Directory.GetFiles(subdirectory, "*", SearchOption.AllDirectories).Where(filename => filename.EndsWith(".pem", StringComparison.InvariantCultureIgnoreCase)));
                 }
 
 				AppLog.LogMessageOnFile(string.Concat("ProcessFarmCertificates End -> Result Count: ", fileEntries.Count));

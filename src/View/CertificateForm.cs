@@ -444,7 +444,7 @@ namespace Custom.FiscalFirmwareTool.View
                     this.ClearProgress();
                     List<CopyOperation> result = ea.Result as List<CopyOperation>;
 
-                    bool overallResult = true;
+                    bool overallResult = result.Count > 0;
                     foreach (CopyOperation item in result)
                     {
                         overallResult = overallResult && item.OperationResult;

@@ -17,6 +17,8 @@ namespace Custom.FiscalFirmwareTool.Tests
                 driver.Write(Path.Combine("CERT", "SK", "farmA.pem"), "certificate A");
                 driver.Write(Path.Combine("CERT", "SK", "farmB.pem"), "certificate B");
                 driver.Write(Path.Combine("CERT", "SK", "notes.txt"), "not a certificate");
+                driver.Write(Path.Combine("CERT", "SK", "sub", "farmC.pem"), "certificate C");
+                driver.Write(Path.Combine("CERT", "SK", "sub", "fw.bin"), "not a certificate");
                 string certFolder = Path.Combine(driver.Folder, "devices", "BIG 3 CZ", "FLASH DRIVE", "Certfolder");
                 driver.Write(Path.Combine(certFolder, "old.pem"), "old");
 
@@ -27,7 +29,7 @@ namespace Custom.FiscalFirmwareTool.Tests
                 driver.WaitFor(() => form.IsDisposed);
 
                 Assert.Equal(new[] { FormDriver.Text("TransferSuccessMessage") }, driver.Messages);
-                Assert.Equal(new[] { "farmA.pem", "farmB.pem" }, Directory.GetFiles(certFolder).Select(Path.GetFileName).OrderBy(name => name));
+                Assert.Equal(new[] { "farmA.pem", "farmB.pem", "farmC.pem" }, Directory.GetFiles(certFolder).Select(Path.GetFileName).OrderBy(name => name));
                 Assert.Equal("certificate B", File.ReadAllText(Path.Combine(certFolder, "farmB.pem")));
             }
         }
@@ -71,6 +73,13 @@ namespace Custom.FiscalFirmwareTool.Tests
                 CopyOperation operation = ((CopyResultDetailsDialog)driver.Dialogs[0]).InfoDetails.Single();
                 Assert.Equal("farmA.pem", operation.FileName);
                 Assert.False(operation.OperationResult);
+                Assert.Empty(driver.Messages);
+                Assert.False(form.IsDisposed);
+
+                // a printer found among the disk drives, not on WPD: nothing is copied, so no success
+                form.PrinterSelected = new Printer { ConnectionUSB = true, Serial = "1D00-0100", DiriverLetter = driver.Folder, ModelDescription = "BIG 3 CZ" };
+                driver.Click(form, "buttonCopyFiles");
+                driver.WaitFor(() => driver.Dialogs.Count == 2);
                 Assert.Empty(driver.Messages);
                 Assert.False(form.IsDisposed);
             }
