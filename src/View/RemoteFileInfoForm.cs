@@ -53,7 +53,7 @@ namespace Custom.FiscalFirmwareTool.View
                 {
                     ServerPrinterFirmwareInfo = ret;
 
-                    GetLocalDBFileInfoList();
+                    Invoke(new MethodInvoker(GetLocalDBFileInfoList));
                 }
                 ea.Result = ret;
             };
@@ -70,26 +70,27 @@ namespace Custom.FiscalFirmwareTool.View
         {
             PrinterFirmwareInfo[] ret = null;
 
-            Invoke(new MethodInvoker(delegate ()
+            try
             {
-                try
+                using (TransactionLogServiceClient transactionLogService = new TransactionLogServiceClient())
                 {
-                    using (TransactionLogServiceClient transactionLogService = new TransactionLogServiceClient())
-                    {
-                        ret = transactionLogService.GetPrinterFileInfoFullList(null);
-                    }
+                    ret = transactionLogService.GetPrinterFileInfoFullList(null);
                 }
-                catch (Exception ex)
+            }
+            catch (Exception ex)
+            {
+                Invoke(new MethodInvoker(delegate ()
                 {
                     MessageBox.Show(ex.Message, Re6Cache.Current.GetTextElement("TitleError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                }
-            }));
+                }));
+            }
 
             return ret;
         }
 
-        private void GetServerFile(PrinterFirmwareInfo fileInfo)
+        private bool GetServerFile(PrinterFirmwareInfo fileInfo)
         {
+            bool ret = false;
             string localFileStorePath = string.Format(MyConst.FILE_APPLICATION_PATH, MyConst.DOCUMENT_APPLICATION_PATH, fileInfo.PrinterId, fileInfo.Type, fileInfo.Version);
             string localFullFileNamePath = localFileStorePath + fileInfo.OutFileName;
 
@@ -98,13 +99,13 @@ namespace Custom.FiscalFirmwareTool.View
                 if (!IsInsideFolder(MyConst.DOCUMENT_APPLICATION_PATH, localFullFileNamePath))
                 {
                     AppLog.LogMessageOnFile(string.Format("GetServerFile: path outside document folder for Id={0}", fileInfo.Id));
-                    return;
+                    return ret;
                 }
             }
             catch (Exception ex)
             {
                 AppLog.LogMessageOnFile(ex);
-                return;
+                return ret;
             }
 
             try
@@ -119,26 +120,28 @@ namespace Custom.FiscalFirmwareTool.View
                 AppLog.LogMessageOnFile(ex);
             }
 
-            Invoke(new MethodInvoker(delegate ()
+            //CREATE FILE FROM BYTE ARRAY
+            try
             {
-                //CREATE FILE FROM BYTE ARRAY
-                try
+                using (TransactionLogServiceClient transactionLogService = new TransactionLogServiceClient())
                 {
-                    using (TransactionLogServiceClient transactionLogService = new TransactionLogServiceClient())
+                    byte[] fileByte = transactionLogService.GetPrinterFile(fileInfo);
+                    using (System.IO.FileStream outFile = new System.IO.FileStream(localFullFileNamePath, System.IO.FileMode.Create))
                     {
-                        System.IO.FileStream outFile;
-                        byte[] fileByte = transactionLogService.GetPrinterFile(fileInfo);
-                        outFile = new System.IO.FileStream(localFullFileNamePath, System.IO.FileMode.Create);
                         outFile.Write(fileByte, 0, fileByte.Length);
-                        outFile.Close();
                     }
-                    InsertNewFileOnDB(fileInfo);
                 }
-                catch (Exception ex)
+                ret = InsertNewFileOnDB(fileInfo);
+            }
+            catch (Exception ex)
+            {
+                Invoke(new MethodInvoker(delegate ()
                 {
                     MessageBox.Show(ex.Message, Re6Cache.Current.GetTextElement("TitleError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                }
-            }));
+                }));
+            }
+
+            return ret;
         }
 
         /// <summary>
@@ -196,8 +199,7 @@ namespace Custom.FiscalFirmwareTool.View
                     System.ComponentModel.BackgroundWorker bw = new System.ComponentModel.BackgroundWorker();
                     bw.DoWork += (snd, ea) =>
                     {
-                        GetServerFile(remoteDBRow);
-                        ea.Result = string.Format(Re6Cache.Current.GetTextElement("UpdateOk"), remoteDBRow.PrinterDescription, remoteDBRow.FWLabel);
+                        ea.Result = string.Format(Re6Cache.Current.GetTextElement(GetServerFile(remoteDBRow) ? "UpdateOk" : "UpdateError"), remoteDBRow.PrinterDescription, remoteDBRow.FWLabel);
                     };
 
                     bw.RunWorkerCompleted += (snd, ea) =>

@@ -22,15 +22,20 @@ namespace Custom.FiscalFirmwareTool.Tests
                     + "8;1;3;FW 3.00;BIG3TCZ;BIG 3 TOUCH CZ;big3tcz.zip;SK;1A00-0100\n");
                 string firmware = driver.Write(Path.Combine("server", "big3cz.zip"), "firmware bytes");
                 driver.Write(Path.Combine("server", "big3tcz.zip"), "other firmware");
+                new SQLWrapper().Insert(SQLWrapper.STOREDFILES_TABLE_NAME, new Dictionary<string, string> { { "Id", "8" }, { "Type", "1" }, { "Version", "2" }, { "FWLabel", "FW 2.00" } });
                 Process server = Process.Start(new ProcessStartInfo("mono", string.Format("FirmwareServer.exe \"{0}\"", Path.Combine(driver.Folder, "server"))) { WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory, UseShellExecute = false, RedirectStandardOutput = true });
                 try
                 {
                     server.StandardOutput.ReadLine();
                     RemoteFileInfoForm form = new RemoteFileInfoForm();
-                    form.Show();
                     DataGridView grid = FormDriver.Get<DataGridView>(form, "dataGridViewRemoteFileInfo");
+                    List<bool> crossThreadWrites = new List<bool>();
+                    grid.CellValueChanged += (sender, e) => crossThreadWrites.Add(grid.InvokeRequired);
+                    form.Show();
                     driver.WaitFor(() => FormDriver.Get<Button>(form, "buttonUpdate").Enabled && grid.RowCount == 2);
                     Assert.Equal("BIG 3 TOUCH CZ", grid[1, 1].Value);
+                    Assert.Equal("FW 2.00", grid["ColumnLocalFirmware", 1].Value);
+                    Assert.DoesNotContain(true, crossThreadWrites);
 
                     grid["ColumnSelect", 0].Value = true;
                     driver.Click(form, "buttonUpdate");
@@ -39,11 +44,13 @@ namespace Custom.FiscalFirmwareTool.Tests
                     Assert.Equal(File.ReadAllBytes(firmware), File.ReadAllBytes(Path.Combine(MyConst.DOCUMENT_APPLICATION_PATH, "BIG3CZ", "1", "5", "big3cz.zip")));
                     Assert.Equal("FW 5.00", new SQLWrapper().GetDataTable("SELECT FWLabel FROM StoredFiles WHERE Id = 7").Rows[0][0]);
                     Assert.Equal("FW 5.00", grid["ColumnLocalFirmware", 0].Value);
-                    Assert.Null(grid["ColumnLocalFirmware", 1].Value);
 
+                    // row 8 is newer on the server, but its Id is taken in the local database: not saved
+                    grid["ColumnSelect", 1].Value = true;
                     driver.Click(form, "buttonUpdate");
-                    driver.WaitFor(() => driver.Messages.Count == 2);
+                    driver.WaitFor(() => driver.Messages.Count == 3);
                     Assert.Equal("BIG 3 CZ" + FormDriver.Text("VersionError"), driver.Messages[1]);
+                    Assert.Equal(string.Format(FormDriver.Text("UpdateError"), "BIG 3 TOUCH CZ", "FW 3.00"), driver.Messages[2]);
                 }
                 finally
                 {
