@@ -210,7 +210,7 @@ namespace Custom.FiscalFirmwareTool
 							ConnectionUSB = false,
 							ConnectionWDP = true,
 							ModelDescription = device.Name,
-							Serial = Custom.FiscalFirmwareTool.GenericTools.GetSerialFromName(device.Name),
+							Serial = GetSerialFromName(device.Name),
 							WDPDevice = device
 						});
 					}
