@@ -33,13 +33,13 @@ namespace Custom.FiscalFirmwareTool
 			Byte[] sendBuffer = new Byte[1024];
 			Byte[] receiveBuffer = new Byte[1024];
 
-			IPEndPoint endPint = new IPEndPoint(localAddress, 0);
+			IPEndPoint localEndPoint = new IPEndPoint(localAddress, 0);
 
 			Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
 
 			try
 			{
-				socket.Bind(endPint);
+				socket.Bind(localEndPoint);
 
 				socket.DontFragment = true;
 				socket.EnableBroadcast = true;
@@ -121,16 +121,16 @@ namespace Custom.FiscalFirmwareTool
 						//Rispsta <CE><FETHA><MATRF>12345678012345678901Q!!!
 						if ((recv > 0) && (Encoding.ASCII.GetString(receiveBuffer).StartsWith("<CE><FETHA><MATRF>")))
 						{
-							int FiscalSerialLenght = 0;
+							int fiscalSerialLength = 0;
 
 							string response = Encoding.ASCII.GetString(receiveBuffer);
 							int fiscalSerialStart = "<CE><FETHA><MATRF>".Length + 5;
 
-							if (int.TryParse(response.Substring("<CE><FETHA><MATRF>".Length + 1, 2), out FiscalSerialLenght) &&
-								FiscalSerialLenght >= 0 &&
-								FiscalSerialLenght <= response.Length - fiscalSerialStart)
+							if (int.TryParse(response.Substring("<CE><FETHA><MATRF>".Length + 1, 2), out fiscalSerialLength) &&
+								fiscalSerialLength >= 0 &&
+								fiscalSerialLength <= response.Length - fiscalSerialStart)
 							{
-								string fiscalSerial = response.Substring(fiscalSerialStart, FiscalSerialLenght);
+								string fiscalSerial = response.Substring(fiscalSerialStart, fiscalSerialLength);
 
 								foreach (Printer printer in prnCollection.Where((printer) => printer.ipAddress.Equals(senderRemote)))
 								{
@@ -166,25 +166,25 @@ namespace Custom.FiscalFirmwareTool
 				StringBuilder fileSystemType = new StringBuilder(256);
 				if (GetVolumeInformation(d.Name, volName, (uint)volName.Capacity - 1, out serialNumber, out maxLen, out flags, fileSystemType, (uint)fileSystemType.Capacity - 1))
 				{
-					var dummy = new
+					var volume = new
 					{
 						Name = d.Name,
 						Label = volName.ToString(),
 						Serial = string.Format("{0}-{1}", (serialNumber >> 16).ToString("X4"), (serialNumber & 0xffff).ToString("X4")),
-						MaxLenght = maxLen,
+						MaxLength = maxLen,
 						FileSystem = fileSystemType.ToString()
 					};
 
-					if (FilterFiscalPrinterDiskID(dummy.Serial))
+					if (FilterFiscalPrinterDiskID(volume.Serial))
 					{
 						printerCollection.Add(new Printer
 						{
 							ConnectionEthernet = false,
 							ConnectionUSB = true,
 							ConnectionWDP = false,
-							DiriverLetter = dummy.Name,
-							Serial = dummy.Serial,
-							ModelDescription = GetNameFromSerial(dummy.Serial)
+							DiriverLetter = volume.Name,
+							Serial = volume.Serial,
+							ModelDescription = GetNameFromSerial(volume.Serial)
 						});
 					}
 				}
@@ -196,11 +196,11 @@ namespace Custom.FiscalFirmwareTool
 		internal static IEnumerable<Printer> GetFiscalPrinterWPDDisk()
 		{
 			List<Printer> deviceCollection = new List<Printer>();
-			DeviceManager devicesManger = new DeviceManager();
+			DeviceManager deviceManager = new DeviceManager();
 
 			try
 			{
-				foreach (IDevice device in devicesManger.GetAllDevices())
+				foreach (IDevice device in deviceManager.GetAllDevices())
 				{
 					if (FilterFiscalPrinterDiskID(device.Name))
 					{
@@ -231,8 +231,8 @@ namespace Custom.FiscalFirmwareTool
 
 		private static bool FilterFiscalPrinterDiskID(string printerID)
 		{
-			bool resultInFir = false;
-			bool resultInLib = false;
+			bool isKnownSerial = false;
+			bool isKnownName = false;
 			System.StringComparer comparer = System.StringComparer.Create(CultureInfo.InvariantCulture, true);
 			
 			if (MyConst.COUNTRY_ENABLED.Contains("*") || MyConst.COUNTRY_ENABLED.Contains("IT"))
@@ -241,13 +241,13 @@ namespace Custom.FiscalFirmwareTool
 				if ((comparer.Compare("1D01-0100", printerID) == 0) ||
 					(comparer.Compare("1A01-0100", printerID) == 0))
 				{
-					resultInFir = true;
+					isKnownSerial = true;
 				}
 
 				if ((comparer.Compare("BIG 3", printerID) == 0) ||
 					(comparer.Compare("BIG 3 TOUCH", printerID) == 0))
 				{
-					resultInLib = true;
+					isKnownName = true;
 				}
 			}
 
@@ -259,7 +259,7 @@ namespace Custom.FiscalFirmwareTool
 					(comparer.Compare("1D00-0100", printerID) == 0) ||
 					(comparer.Compare("1A00-0100", printerID) == 0))
 				{
-					resultInFir = true;
+					isKnownSerial = true;
 				}
 
 				if ((comparer.Compare("BIG 3 SK", printerID) == 0) ||
@@ -267,7 +267,7 @@ namespace Custom.FiscalFirmwareTool
 					(comparer.Compare("BIG 3 CZ", printerID) == 0) ||
 					(comparer.Compare("BIG 3 TOUCH CZ", printerID) == 0))
 				{
-					resultInLib = true;
+					isKnownName = true;
 				}
 			}
 
@@ -276,17 +276,17 @@ namespace Custom.FiscalFirmwareTool
 				if ((comparer.Compare("1D00-0100", printerID) == 0) ||
 					(comparer.Compare("1A00-0100", printerID) == 0))
 				{
-					resultInFir = true;
+					isKnownSerial = true;
 				}
 
 				if ((comparer.Compare("BIG 3 B", printerID) == 0) ||
 					(comparer.Compare("BIG 3 TOUCH B", printerID) == 0))
 				{
-					resultInLib = true;
+					isKnownName = true;
 				}
 			}
 
-			return resultInFir || resultInLib;
+			return isKnownSerial || isKnownName;
 		}
 
 		internal static string GetSerialFromName(string name)
