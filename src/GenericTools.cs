@@ -68,7 +68,7 @@ namespace Custom.FiscalFirmwareTool
 
 					try
 					{
-						recv = socket.ReceiveFrom(receiveBuffer, 1024, SocketFlags.None, ref senderRemote);
+						recv = socket.ReceiveFrom(receiveBuffer, receiveBuffer.Length, SocketFlags.None, ref senderRemote);
 					}
 					catch (Exception) { }
 
@@ -114,7 +114,7 @@ namespace Custom.FiscalFirmwareTool
 
 						try
 						{
-							recv = socket.ReceiveFrom(receiveBuffer, 1024, SocketFlags.None, ref senderRemote);
+							recv = socket.ReceiveFrom(receiveBuffer, receiveBuffer.Length, SocketFlags.None, ref senderRemote);
 						}
 						catch (Exception) { }
 
