@@ -381,7 +381,7 @@ namespace Custom.FiscalFirmwareTool.View
                             try
                             {
                                 byte[] buffer = new byte[2048];
-                                int butesRead = 0;
+                                int bytesRead = 0;
 
                                 if (fileEntries[i].DeleteDestinationFolder)
                                 {
@@ -409,8 +409,8 @@ namespace Custom.FiscalFirmwareTool.View
                                                 AppLog.LogMessageOnFile("TransferFilesOnPrinter -> ...processing " + destFilePath);
                                                 this.WriteFormLog("...processing " + destFilePath);
                                                 {
-                                                    while ((butesRead = sourceStream.Read(buffer, 0, buffer.Length)) > 0)
-                                                        destinationStream.Write(buffer, 0, butesRead);
+                                                    while ((bytesRead = sourceStream.Read(buffer, 0, buffer.Length)) > 0)
+                                                        destinationStream.Write(buffer, 0, bytesRead);
                                                 }
                                                 bgWorker.ReportProgress(percentage);
                                                 this.WriteFormLog(destFilePath + " copied!");
@@ -475,8 +475,8 @@ namespace Custom.FiscalFirmwareTool.View
             var data = localDB.GetDataTable(query).Rows.Cast<DataRow>().Select(row => new { Id = Convert.ToInt32(row["Id"].ToString()), Type = Convert.ToInt32(row["Type"].ToString()), PrinterId = row["PrinterId"].ToString(), PrinterDescription = row["PrinterDescription"].ToString(), LocalVersion = Convert.ToInt32(row["Version"].ToString()), FWLabel = row["FWLabel"].ToString(), PrinterDiskSerial = row["PrinterDiskSerial"].ToString(), OutFileName = row["OutFileName"].ToString() });
             if (data.Count() > 0)
             {
-                var lstReps = data.OrderByDescending(x => x.LocalVersion).First();
-                this.ProjectSelected = new TransactionService.PrinterFirmwareInfo { FWLabel = lstReps.FWLabel, Id = lstReps.Id, PrinterId = lstReps.PrinterId, PrinterDescription = lstReps.PrinterDescription, Type = lstReps.Type, Version = lstReps.LocalVersion, PrinterDiskSerial = lstReps.PrinterDiskSerial, OutFileName = lstReps.OutFileName };
+                var newestFirmware = data.OrderByDescending(x => x.LocalVersion).First();
+                this.ProjectSelected = new TransactionService.PrinterFirmwareInfo { FWLabel = newestFirmware.FWLabel, Id = newestFirmware.Id, PrinterId = newestFirmware.PrinterId, PrinterDescription = newestFirmware.PrinterDescription, Type = newestFirmware.Type, Version = newestFirmware.LocalVersion, PrinterDiskSerial = newestFirmware.PrinterDiskSerial, OutFileName = newestFirmware.OutFileName };
                 AppLog.LogMessageOnFile("ProjectSelected :" + this.ProjectSelected.Id + " " + this.ProjectSelected.PrinterId + " " + this.ProjectSelected.Version);
             }
         }
