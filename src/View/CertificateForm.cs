@@ -230,7 +230,7 @@ namespace Custom.FiscalFirmwareTool.View
             }
             else
             {                
-                bool isOperationCust = false, isOperationFarm = false, isOperationFW = false, isOperationCust2 = false, isOperationEET = false, isOperationEET2 = false;
+                bool isOperationCust = false, isOperationFarm = false, isOperationFW = false, isOperationCustReady = false, isOperationFarmReady = false, isOperationFWReady = false;
                 
                 AppLog.LogMessageOnFile("Do Printer Update");
                 if (this.CertificateType == CertificateInstallationType.InstallCustomerCert)
@@ -250,7 +250,7 @@ namespace Custom.FiscalFirmwareTool.View
                         isOperationCust = true;                        
                 }
                 else
-                    isOperationCust2 = true;
+                    isOperationCustReady = true;
 
                 if (this.CertificateType == CertificateInstallationType.RestoreFarmCert || this.checkBoxUpdateFarmCertificates.Checked)
                 {
@@ -258,7 +258,7 @@ namespace Custom.FiscalFirmwareTool.View
                     isOperationFarm = true;
                 }
                 else
-                    isOperationEET = true;
+                    isOperationFarmReady = true;
 
                 if (this.CertificateType == CertificateInstallationType.InstallCustomerCert && this.checkBoxUpdateFirmware.Checked)
                 {
@@ -272,7 +272,7 @@ namespace Custom.FiscalFirmwareTool.View
                         isOperationFW = true;
                 }
                 else
-                    isOperationEET2 = true;
+                    isOperationFWReady = true;
 
 
                 List<UpdateFileBlock> files = new List<UpdateFileBlock>();
@@ -294,16 +294,16 @@ namespace Custom.FiscalFirmwareTool.View
                             DeleteDestinationFolder = true
                         };
                         files.Add(block);
-                        isOperationCust2 = true;
+                        isOperationCustReady = true;
                     }
                     catch (Exception ex)
                     {
-                        isOperationCust2 = false;
+                        isOperationCustReady = false;
                         AppLog.LogMessageOnFile(ex);
                         MessageBox.Show(ex.Message);
                     }
                 }
-                if (isOperationCust2 && isOperationFarm)
+                if (isOperationCustReady && isOperationFarm)
                 {
                     UpdateFileBlock block = new UpdateFileBlock
                     {
@@ -312,9 +312,9 @@ namespace Custom.FiscalFirmwareTool.View
                         DeleteDestinationFolder = true
                     };
                     files.Add(block);
-                    isOperationEET = true;
+                    isOperationFarmReady = true;
                 }
-                if (isOperationCust2 && isOperationEET && isOperationFW)
+                if (isOperationCustReady && isOperationFarmReady && isOperationFW)
                 {
                     GenericTools.UnZip(string.Format(MyConst.FILE_APPLICATION_PATH, MyConst.DOCUMENT_APPLICATION_PATH, this.ProjectSelected.PrinterId, this.ProjectSelected.Type, this.ProjectSelected.Version) + this.ProjectSelected.OutFileName, MyConst.TEMP_DIR);
                     UpdateFileBlock block = new UpdateFileBlock
@@ -324,11 +324,11 @@ namespace Custom.FiscalFirmwareTool.View
                         DeleteDestinationFolder = false
                     };
                     files.Add(block);
-                    isOperationEET2 = true;
+                    isOperationFWReady = true;
 
                 }
                 this.progressBar.Style = ProgressBarStyle.Blocks;
-                if (isOperationCust2 && isOperationEET && isOperationEET2)
+                if (isOperationCustReady && isOperationFarmReady && isOperationFWReady)
                 {
                     this.TransferFilesOnPrinter(files.ToArray());
                     
